@@ -26,6 +26,7 @@ public class Draggable : MonoBehaviour {
         if (state_t != state.none)
             return;
 
+        AudioControl.instance.PlayRand (AudioControl.instance.pop, 0.9f, 1.1f);
         Controller.Instance.clicked_on = this;
         Controller.Instance.draggable_collider.SetActive (true);
         
